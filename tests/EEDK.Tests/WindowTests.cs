@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ePO.Endpoint.Deployment.Kit.Tests
+{
+    /// <summary>The main window as Main opens it (no options, -GUI or -debug), under Xvfb.</summary>
+    public class WindowTests : IClassFixture<RepositoryServer>
+    {
+        private readonly RepositoryServer server;
+        private Thread main;
+
+        public WindowTests(RepositoryServer server)
+        {
+            this.server = server;
+        }
+
+        /// <summary>Runs Program.Main with these options on a thread of its own and returns the window it opens.</summary>
+        private EEDKForm Open(Workspace workspace, params string[] args)
+        {
+            Properties.Settings.Default.Reset();
+            Program.eedkSettings = new EEDKSettings();
+            Program.ePOcommand = new ePOCommand("repository.checkInPackage", "");
+            Program.checkInPackage = Program.testPackage = Program.useEEDKSettingsInForm = Program.debug = false;
+            Program.logFile = workspace.PathOf("EEDK.log");
+            Program.ePOSignPath = Path.Combine(Path.GetDirectoryName(Workspace.Executable), "ePOSign.exe"); // not beside the test host
+
+            MethodInfo entry = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            main = new Thread(() => entry.Invoke(null, new object[] { args }));
+            main.SetApartmentState(ApartmentState.STA);
+            main.Start();
+            for (int i = 0; i < 300 && !Application.OpenForms.OfType<EEDKForm>().Any(); i++)
+            {
+                Thread.Sleep(100);
+            }
+            return Application.OpenForms.OfType<EEDKForm>().Single();
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static string Text(Form form, string name)
+        {
+            return (string)form.Invoke(new Func<string>(() => Find<Control>(form, name).Text));
+        }
+
+        private static void Click(Form form, string name)
+        {
+            form.Invoke(new Action(() => Find<Button>(form, name).PerformClick()));
+        }
+
+        private void Close(Form form)
+        {
+            form.Invoke(new Action(form.Close));
+            main.Join();
+        }
+
+        [Fact]
+        public void WindowShowsTheSettingsAndOptionsThatMainLoaded()
+        {
+            using (Workspace workspace = new Workspace())
+            {
+                EEDKForm form = Open(workspace, "-GUI", "-Folder:" + workspace.Folder, "-ProdName:winapp01", "-ProdID:4321", "-DetKey:HKLM\\Software\\Win", "-Platform:LINUX|MAC", "-ePOServer:repo.example:8443");
+
+                Assert.Equal("WINAPP01", Text(form, "tbProductName"));
+                Assert.Equal("4321", Text(form, "tbProductID"));
+                Assert.Equal("HKLM\\Software\\Win", Text(form, "tbLocationKey"));
+                Assert.Equal(workspace.Folder, Text(form, "tbSourcePackages"));
+                Assert.Equal("repo.example:8443", Text(form, "tbePOServer"));
+                Assert.True((bool)form.Invoke(new Func<bool>(() => Find<RadioButton>(form, "rbFolder").Checked)));
+                CheckedListBox platforms = Find<CheckedListBox>(form, "clbPlatforms");
+                Assert.Equal(new[] { "Command Line" }, (string[])form.Invoke(new Func<string[]>(() => platforms.CheckedItems.Cast<OSType>().Select(o => o.Name).ToArray())));
+
+                Close(form);
+                Assert.Equal("WINAPP01", Properties.Settings.Default.ProductName);
+            }
+        }
+
+        [Fact]
+        public void OptionsDialogSaveCopiesAnExistingBuildFolderIntoTheSettings()
+        {
+            using (Workspace workspace = new Workspace())
+            {
+                EEDKForm form = Open(workspace);
+                form.BeginInvoke(new Action(() => Find<Button>(form, "buttonOptions").PerformClick()));
+                for (int i = 0; i < 300 && !Application.OpenForms.OfType<OptionsDialogForm>().Any(); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                OptionsDialogForm options = Application.OpenForms.OfType<OptionsDialogForm>().Single();
+
+                options.Invoke(new Action(() => Find<TextBox>(options, "tbBuildFolder").Text = workspace.Folder));
+                Click(options, "buttonOk");
+
+                Assert.Equal(workspace.Folder, Program.eedkSettings.BuildFolder);
+                Close(form);
+            }
+        }
+
+        [Fact]
+        public void BuildWritesThePackageAndShowsTheResult()
+        {
+            using (Workspace workspace = new Workspace())
+            {
+                workspace.Write("src/setup.cmd", "exit 0");
+                EEDKForm form = Open(workspace, workspace.BuildOptions("WINBUILD", workspace.PathOf("src")).Concat(new[] { "-GUI" }).ToArray());
+
+                Click(form, "buttonBuild");
+
+                Assert.Contains("Build Complete:" + workspace.Folder + "\\WINBUILD1234.zip", Text(form, "tbResults"));
+                Assert.Contains("setup.cmd", BuildTests.Entries(workspace.PathOf("WINBUILD1234.zip")));
+                Close(form);
+            }
+        }
+
+        [Fact]
+        public void CheckInAndTestShowTheServersAnswers()
+        {
+            using (Workspace workspace = new Workspace())
+            {
+                workspace.Write("src/setup.cmd", "exit 0");
+                EEDKForm form = Open(workspace, workspace.BuildOptions("WINCHECK", workspace.PathOf("src")).Concat(new[] { "-GUI", "-ePOUser:" + RepositoryServer.User }).ToArray());
+                Click(form, "buttonBuild");
+                form.Invoke(new Action(() =>
+                {
+                    Find<TextBox>(form, "tbePOServer").Text = server.Server;
+                    Find<TextBox>(form, "tbePOPassword").Text = RepositoryServer.Password;
+                    Find<ComboBox>(form, "cbePOBranch").Text = "Evaluation";
+                }));
+
+                Click(form, "buttonCheckIn");
+                Click(form, "buttonTest");
+
+                string results = Text(form, "tbResults");
+                Assert.Contains("WINCHECK1234 checked in to Evaluation", results);
+                Assert.Contains("**Test Successful**", results);
+                Assert.Contains("WINCHECK1234 Evaluation Install", server.Find("WINCHECK"));
+                Close(form);
+            }
+        }
+    }
+}
