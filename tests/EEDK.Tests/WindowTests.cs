@@ -33,11 +33,17 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
             main = new Thread(() => entry.Invoke(null, new object[] { args }));
             main.SetApartmentState(ApartmentState.STA);
             main.Start();
-            for (int i = 0; i < 300 && !Application.OpenForms.OfType<EEDKForm>().Any(); i++)
+            return WaitFor<EEDKForm>();
+        }
+
+        /// <summary>The open form of this type, once it has opened (30 seconds at most).</summary>
+        private static T WaitFor<T>() where T : Form
+        {
+            for (int i = 0; i < 300 && !Application.OpenForms.OfType<T>().Any(); i++)
             {
                 Thread.Sleep(100);
             }
-            return Application.OpenForms.OfType<EEDKForm>().Single();
+            return Application.OpenForms.OfType<T>().Single();
         }
 
         private static T Find<T>(Form form, string name) where T : Control
@@ -89,11 +95,7 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
             {
                 EEDKForm form = Open(workspace);
                 form.BeginInvoke(new Action(() => Find<Button>(form, "buttonOptions").PerformClick()));
-                for (int i = 0; i < 300 && !Application.OpenForms.OfType<OptionsDialogForm>().Any(); i++)
-                {
-                    Thread.Sleep(100);
-                }
-                OptionsDialogForm options = Application.OpenForms.OfType<OptionsDialogForm>().Single();
+                OptionsDialogForm options = WaitFor<OptionsDialogForm>();
 
                 options.Invoke(new Action(() => Find<TextBox>(options, "tbBuildFolder").Text = workspace.Folder));
                 Click(options, "buttonOk");
