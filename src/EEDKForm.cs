@@ -73,6 +73,7 @@ namespace ePO.Endpoint.Deployment.Kit
             if (ShowResult(Program.ValidateEEDKSettings(Program.eedkSettings)) == "eedkSettings Validated")
             {
                 ShowResult(Program.BuildPackage(Program.eedkSettings));
+                tbePOPackage.DataBindings["Text"].ReadValue(); // BuildPackage set ePOPackage to the new zip
             }
         }
 

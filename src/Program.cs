@@ -1185,19 +1185,19 @@ namespace ePO.Endpoint.Deployment.Kit
 
         internal static string PopulateMCS(EEDKSettings eedkSettings)
         {
-            eedkSettings.MCSTemplate = eedkSettings.MCSTemplate.Replace("$CUSTOMPRODDETKEY$", eedkSettings.DetectionKey);
+            string mcs = eedkSettings.MCSTemplate.Replace("$CUSTOMPRODDETKEY$", eedkSettings.DetectionKey);
 
-            eedkSettings.MCSTemplate = eedkSettings.MCSTemplate.Replace("$CUSTOMPRODDETVAL$", eedkSettings.DetectionValue);
+            mcs = mcs.Replace("$CUSTOMPRODDETVAL$", eedkSettings.DetectionValue);
 
-            eedkSettings.MCSTemplate = eedkSettings.MCSTemplate.Replace("$CUSTOMPRODLOCKEY$", eedkSettings.LocationKey);
+            mcs = mcs.Replace("$CUSTOMPRODLOCKEY$", eedkSettings.LocationKey);
 
-            eedkSettings.MCSTemplate = eedkSettings.MCSTemplate.Replace("$CUSTOMPRODLOCVAL$", eedkSettings.LocationValue);
+            mcs = mcs.Replace("$CUSTOMPRODLOCVAL$", eedkSettings.LocationValue);
 
-            eedkSettings.MCSTemplate = eedkSettings.MCSTemplate.Replace("$CUSTOMUNINSTALL$", eedkSettings.UninstallCommand);
+            mcs = mcs.Replace("$CUSTOMUNINSTALL$", eedkSettings.UninstallCommand);
 
-            eedkSettings.MCSTemplate = eedkSettings.MCSTemplate.Replace("$CUSTOMPPNAME$", eedkSettings.ProductName);
+            mcs = mcs.Replace("$CUSTOMPPNAME$", eedkSettings.ProductName);
 
-            return eedkSettings.MCSTemplate;
+            return mcs;
         }
 
         internal static string PopulatePkgCatalog(EEDKSettings eedkSettings)

@@ -8,6 +8,7 @@ namespace ePO.Endpoint.Deployment.Kit.Properties
 
         public Settings()
         {
+            this.SettingsSaving += this.SettingsSavingEventHandler;
         }
 
         private void SettingChangingEventHandler(object sender, global::System.Configuration.SettingChangingEventArgs e)
@@ -16,6 +17,11 @@ namespace ePO.Endpoint.Deployment.Kit.Properties
 
         private void SettingsSavingEventHandler(object sender, global::System.ComponentModel.CancelEventArgs e)
         {
+            // Mono saves a value that was never read as empty: give each value its own value first.
+            foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues)
+            {
+                value.PropertyValue = value.PropertyValue;
+            }
         }
 
         public static Settings Default

@@ -26,7 +26,7 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
             }
         }
 
-        private static string Read(string zip, string entry)
+        internal static string Read(string zip, string entry)
         {
             using (ZipArchive archive = ZipFile.OpenRead(zip))
             using (StreamReader reader = new StreamReader(archive.GetEntry(entry).Open()))

@@ -22,7 +22,13 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
         /// <summary>Runs Program.Main with these options on a thread of its own and returns the window it opens.</summary>
         private EEDKForm Open(Workspace workspace, params string[] args)
         {
-            Properties.Settings.Default.Reset();
+            // A first start: Mono keeps the saved settings in <LocalApplicationData>/<company>/EEDK.Tests_*/user.config.
+            string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (string saved in Directory.Exists(data) ? Directory.GetDirectories(data).SelectMany(d => Directory.GetDirectories(d, "EEDK.Tests_*")) : new string[0])
+            {
+                Directory.Delete(saved, true);
+            }
+            Properties.Settings.Default.Reload();
             Program.eedkSettings = new EEDKSettings();
             Program.ePOcommand = new ePOCommand("repository.checkInPackage", "");
             Program.checkInPackage = Program.testPackage = Program.useEEDKSettingsInForm = Program.debug = false;
@@ -31,6 +37,7 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
 
             MethodInfo entry = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             main = new Thread(() => entry.Invoke(null, new object[] { args }));
+            main.IsBackground = true; // a window that does not close fails its test, not the run
             main.SetApartmentState(ApartmentState.STA);
             main.Start();
             return WaitFor<EEDKForm>();
@@ -64,7 +71,7 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
         private void Close(Form form)
         {
             form.Invoke(new Action(form.Close));
-            main.Join();
+            Assert.True(main.Join(TimeSpan.FromSeconds(30)), "the main window did not close");
         }
 
         [Fact]
@@ -84,7 +91,10 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
                 Assert.Equal(new[] { "Command Line" }, (string[])form.Invoke(new Func<string[]>(() => platforms.CheckedItems.Cast<OSType>().Select(o => o.Name).ToArray())));
 
                 Close(form);
+                Properties.Settings.Default.Reload(); // what the next start reads from the saved settings
                 Assert.Equal("WINAPP01", Properties.Settings.Default.ProductName);
+                Assert.Equal(".\\EEDK.log", Properties.Settings.Default.LogFile);
+                Assert.Contains("$CUSTOMPRODDETKEY$", Properties.Settings.Default.MCSTemplate);
             }
         }
 
@@ -94,11 +104,14 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
             using (Workspace workspace = new Workspace())
             {
                 EEDKForm form = Open(workspace);
-                form.BeginInvoke(new Action(() => Find<Button>(form, "buttonOptions").PerformClick()));
+                IAsyncResult shown = form.BeginInvoke(new Action(() => Find<Button>(form, "buttonOptions").PerformClick()));
                 OptionsDialogForm options = WaitFor<OptionsDialogForm>();
 
                 options.Invoke(new Action(() => Find<TextBox>(options, "tbBuildFolder").Text = workspace.Folder));
                 Click(options, "buttonOk");
+                // Its modal loop must have ended before the main window closes, or Application.Run never returns.
+                Assert.True(shown.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(30)), "the Options dialog did not close");
+                Assert.DoesNotContain(options, Application.OpenForms.Cast<Form>());
 
                 Assert.Equal(workspace.Folder, Program.eedkSettings.BuildFolder);
                 Close(form);
@@ -117,6 +130,16 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
 
                 Assert.Contains("Build Complete:" + workspace.Folder + "\\WINBUILD1234.zip", Text(form, "tbResults"));
                 Assert.Contains("setup.cmd", BuildTests.Entries(workspace.PathOf("WINBUILD1234.zip")));
+                Assert.Equal(workspace.Folder + "\\WINBUILD1234.zip", Text(form, "tbePOPackage"));
+
+                form.Invoke(new Action(() =>
+                {
+                    Find<TextBox>(form, "tbProductID").Text = "5678";
+                    Find<TextBox>(form, "tbDetectionKey").Text = "HKLM\\Software\\Second";
+                }));
+                Click(form, "buttonBuild");
+
+                Assert.Contains("gPointProductDetectionKey = HKLM\\Software\\Second", BuildTests.Read(workspace.PathOf("WINBUILD5678.zip"), "WINBUILD5678-det.mcs"));
                 Close(form);
             }
         }
