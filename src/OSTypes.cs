@@ -61,22 +61,22 @@ namespace ePO.Endpoint.Deployment.Kit
 
 
         /// <summary>
-        /// Returns the Type of the first entry whose Name matches exactly; the comparison is
-        /// ordinal and case-sensitive.
+        /// Returns the Type of the first entry whose Name matches exactly, or null when none matches;
+        /// the comparison is ordinal and case-sensitive.
         /// </summary>
         internal string GetTypeFromName(string name)
         {
             OSType osType = null;
             foreach (OSType os in this.osTypes)
             {
-                osType = os;
-                if (osType.Name.Equals(name))
+                if (os.Name.Equals(name))
                 {
+                    osType = os;
                     break;
                 }
             }
 
-            return osType.Type;
+            return osType == null ? null : osType.Type;
         }
 
 

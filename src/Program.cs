@@ -238,9 +238,9 @@ namespace ePO.Endpoint.Deployment.Kit
                 // Build the package zip file
                 string destPackage = Program.eedkSettings.BuildFolder + @"\" + Program.eedkSettings.ProductName + Program.eedkSettings.ProductID + ".zip";
                
-                if (File.Exists(destPackage) && useEEDKSettingsInForm)
+                if (File.Exists(destPackage))
                 {
-                    if (MessageBox.Show("Package File Exists:" + "\r\n" + destPackage + "\r\n" + "\r\nOverwrite?", "Package File Exists", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+                    if (useEEDKSettingsInForm && MessageBox.Show("Package File Exists:" + "\r\n" + destPackage + "\r\n" + "\r\nOverwrite?", "Package File Exists", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                     {
                         return Log(logFile, "User Canceled: " + destPackage);
                     }
@@ -357,7 +357,7 @@ namespace ePO.Endpoint.Deployment.Kit
                     return xmlSerializer.Deserialize(reader);
                 }
             }
-            catch (Exception) { return null; }
+            catch (Exception e) { Log(logFile, "DeserializeClass:" + type.Name + ": " + e.Message + " " + e.InnerException?.Message); return null; }
         }
 
         internal static OSTypes DeserializeOSTypes(string osTypesXml)
@@ -510,10 +510,9 @@ namespace ePO.Endpoint.Deployment.Kit
 
                 string[] httpReply = new HttpClient(messageHandler) { Timeout = TimeSpan.FromSeconds((double)Properties.Settings.Default.ePOTimeout) }.PostAsync(destUri, requestContent).Result.Content.ReadAsStringAsync().Result.Split(new string[] { "\r\n", "\n\r", "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-                _ePOResponse.Status = httpReply[0];
-
                 if (httpReply.Length > 0)
                 {
+                    _ePOResponse.Status = httpReply[0];
                     for (int i = 1; i < httpReply.Length; i++)
                     {
 
@@ -671,7 +670,8 @@ namespace ePO.Endpoint.Deployment.Kit
             }
             catch (Exception e)
             {
-                Log(logFile, "ePORequestTest:Exception: " + e.Message);
+                results += Log(logFile, "ePORequestTest:Exception: " + e.Message) + "\r\n";
+                return false;
             }
             return true;
         }
@@ -1377,12 +1377,12 @@ namespace ePO.Endpoint.Deployment.Kit
                     return Log(logFile, "-ProdDesc:\"" + eedkSettings.ProductDescription + "\" has invalid characters.");
                 }
 
-                if (ValidateField(eedkSettings.DetectionKey, @"^(?:HKLM|HKCU|HKCR|HKU|HKCC)\\\\"))
+                if (!ValidateField(eedkSettings.DetectionKey, @"^(?:HKLM|HKCU|HKCR|HKU|HKCC)\\"))
                 {
                     return Log(logFile, "-DetKey:\"" + eedkSettings.DetectionKey + "\" is invalid. Registry keys must start with: [ HKLM\\ | HKCU\\ | HKCR\\ | HKU\\ | HKCC\\ ]");
                 }
 
-                if (ValidateField(eedkSettings.LocationKey, @"^(?:HKLM|HKCU|HKCR|HKU|HKCC)\\\\"))
+                if (!ValidateField(eedkSettings.LocationKey, @"^(?:HKLM|HKCU|HKCR|HKU|HKCC)\\"))
                 {
                     return Log(logFile, "-LocKey:\"" + eedkSettings.LocationKey + "\" is invalid. Registry keys must start with: [ HKLM\\ | HKCU\\ | HKCR\\ | HKU\\ | HKCC\\ ]");
                 }

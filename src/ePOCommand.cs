@@ -245,6 +245,11 @@ namespace ePO.Endpoint.Deployment.Kit
 		{
 			if (ePOvalidation == ePOValidation.none)
 				return;
+			if (HasParameters(":validation"))
+			{
+				ChangeParameter(":validation", ePOValidationToString(ePOvalidation));
+				return;
+			}
 			ePOParameter param = new ePOParameter();
 			param.Name = ":validation";
 			param.Value = ePOValidationToString(ePOvalidation);
@@ -255,6 +260,11 @@ namespace ePO.Endpoint.Deployment.Kit
 		{
 			if (ePOlocale == ePOLocale.none)
 				return;
+			if (HasParameters(":locale"))
+			{
+				ChangeParameter(":locale", ePOLocaleToString(ePOlocale));
+				return;
+			}
 			ePOParameter param = new ePOParameter();
 			param.Name = ":locale";
 			param.Value = ePOLocaleToString(ePOlocale);

@@ -52,6 +52,10 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
                 Assert.Equal("6", catalog.productPackage.langPackage.fileList.Single(f => f.name == "setup.cmd").size);
                 Assert.NotEmpty(catalog.productPackage.productDetection.detectionScript.hash);
                 Assert.Contains("gPointProductDetectionKey = HKLM\\Software\\ZenleRen\\EEDK", Read(zip, "TESTFILE1234-det.mcs"));
+
+                // A second build from the command line overwrites the zip of the first.
+                Assert.Equal(0, workspace.Run(out output, workspace.BuildOptions("TESTFILE", workspace.Write("src/setup.cmd", "exit 10"))));
+                Assert.Equal("7", Catalog(zip).productPackage.langPackage.fileList.Single(f => f.name == "setup.cmd").size);
             }
         }
 

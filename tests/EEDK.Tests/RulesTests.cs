@@ -36,6 +36,8 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
         [InlineData("ProductID", "12a4", "-ProdID:\"12a4\" is invalid. :4-digit product ID")]
         [InlineData("ProductVersion", "1.2", "-ProdVer:\"1.2\" is invalid. :3-4 digit format 1.2.3[.4]")]
         [InlineData("ProductDescription", "Tools, misc", "-ProdDesc:\"Tools, misc\" has invalid characters.")]
+        [InlineData("DetectionKey", "Software\\Test", "-DetKey:\"Software\\Test\" is invalid. Registry keys must start with: [ HKLM\\ | HKCU\\ | HKCR\\ | HKU\\ | HKCC\\ ]")]
+        [InlineData("LocationKey", "HKXX\\Test", "-LocKey:\"HKXX\\Test\" is invalid. Registry keys must start with: [ HKLM\\ | HKCU\\ | HKCR\\ | HKU\\ | HKCC\\ ]")]
         [InlineData("Platform", "", "-Platform:\"\" cannot be empty. :see -help")]
         [InlineData("Platform", "W2KW|BOGUS|wxps", "Invalid Platform: \"BOGUS\" specified. :see -help")]
         public void BuildValidationNamesTheFirstInvalidField(string field, string value, string expected)
