@@ -1377,12 +1377,12 @@ namespace ePO.Endpoint.Deployment.Kit
                     return Log(logFile, "-ProdDesc:\"" + eedkSettings.ProductDescription + "\" has invalid characters.");
                 }
 
-                if (!ValidateField(eedkSettings.DetectionKey, @"^(?:HKLM|HKCU|HKCR|HKU|HKCC)\\"))
+                if (!ValidateField(eedkSettings.DetectionKey, @"^(?i:HKLM|HKCU|HKCR|HKU|HKCC)\\"))
                 {
                     return Log(logFile, "-DetKey:\"" + eedkSettings.DetectionKey + "\" is invalid. Registry keys must start with: [ HKLM\\ | HKCU\\ | HKCR\\ | HKU\\ | HKCC\\ ]");
                 }
 
-                if (!ValidateField(eedkSettings.LocationKey, @"^(?:HKLM|HKCU|HKCR|HKU|HKCC)\\"))
+                if (!ValidateField(eedkSettings.LocationKey, @"^(?i:HKLM|HKCU|HKCR|HKU|HKCC)\\"))
                 {
                     return Log(logFile, "-LocKey:\"" + eedkSettings.LocationKey + "\" is invalid. Registry keys must start with: [ HKLM\\ | HKCU\\ | HKCR\\ | HKU\\ | HKCC\\ ]");
                 }

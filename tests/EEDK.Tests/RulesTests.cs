@@ -37,6 +37,7 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
         [InlineData("ProductVersion", "1.2", "-ProdVer:\"1.2\" is invalid. :3-4 digit format 1.2.3[.4]")]
         [InlineData("ProductDescription", "Tools, misc", "-ProdDesc:\"Tools, misc\" has invalid characters.")]
         [InlineData("DetectionKey", "Software\\Test", "-DetKey:\"Software\\Test\" is invalid. Registry keys must start with: [ HKLM\\ | HKCU\\ | HKCR\\ | HKU\\ | HKCC\\ ]")]
+        [InlineData("DetectionKey", "hklm\\Software\\Test", "eedkSettings Validated")]
         [InlineData("LocationKey", "HKXX\\Test", "-LocKey:\"HKXX\\Test\" is invalid. Registry keys must start with: [ HKLM\\ | HKCU\\ | HKCR\\ | HKU\\ | HKCC\\ ]")]
         [InlineData("Platform", "", "-Platform:\"\" cannot be empty. :see -help")]
         [InlineData("Platform", "W2KW|BOGUS|wxps", "Invalid Platform: \"BOGUS\" specified. :see -help")]
@@ -61,7 +62,7 @@ namespace ePO.Endpoint.Deployment.Kit.Tests
             }
 
             Assert.Equal(expected, Program.ValidateEEDKSettings(settings));
-            Assert.Equal(field == null ? 0 : 1, Program.exitCode);
+            Assert.Equal(expected == "eedkSettings Validated" ? 0 : 1, Program.exitCode);
         }
 
         [Theory]
