@@ -197,8 +197,8 @@ namespace ePO.Endpoint.Deployment.Kit
                 File.WriteAllText(destMCS, PopulateMCS(eedkSettings));
 
                 // Create Package catalog
-                string shellExe = "\"" + destPkgCat + @".xml"" .mcs /a";
-                results = Log(logFile, "Running: " + ePOSignPath + " " + shellExe);
+                string ePOSignArguments = "\"" + destPkgCat + @".xml"" .mcs /a";
+                results = Log(logFile, "Running: " + ePOSignPath + " " + ePOSignArguments);
 
                 using (Process MyProcess = new Process())
                 {
@@ -206,7 +206,7 @@ namespace ePO.Endpoint.Deployment.Kit
                     MyProcess.StartInfo.CreateNoWindow = true;
                     MyProcess.StartInfo.RedirectStandardOutput = true;
                     MyProcess.StartInfo.FileName = ePOSignPath;
-                    MyProcess.StartInfo.Arguments = shellExe;
+                    MyProcess.StartInfo.Arguments = ePOSignArguments;
                     MyProcess.Start();
 
                     string output = MyProcess.StandardOutput.ReadToEnd();
@@ -221,8 +221,8 @@ namespace ePO.Endpoint.Deployment.Kit
                 }
 
                 // Create settings file
-                string destPkgCatSettings = destination + @"\" + eedkSettings.ProductName + eedkSettings.ProductID + @".eedk";
-                results = Log(logFile, "Creating EEDK settings file: \"" + destPkgCatSettings + "\"");
+                string destSettings = destination + @"\" + eedkSettings.ProductName + eedkSettings.ProductID + @".eedk";
+                results = Log(logFile, "Creating EEDK settings file: \"" + destSettings + "\"");
                 string eedkSettingsXml = SerializeClass(eedkSettings);
 
                 XmlDocument xmlDoc = new XmlDocument();
@@ -233,7 +233,7 @@ namespace ePO.Endpoint.Deployment.Kit
                 // Insert at the top
                 xmlDoc.InsertBefore(xc, xmlDoc.DocumentElement);
 
-                xmlDoc.Save(destPkgCatSettings);
+                xmlDoc.Save(destSettings);
 
                 // Build the package zip file
                 string destPackage = Program.eedkSettings.BuildFolder + @"\" + Program.eedkSettings.ProductName + Program.eedkSettings.ProductID + ".zip";
@@ -1538,32 +1538,32 @@ namespace ePO.Endpoint.Deployment.Kit
             if (string.IsNullOrEmpty(platforms)) { return "null"; }
 
             // Remove duplicates
-            ArrayList _platforms = new ArrayList();
-            foreach (string args in platforms.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
-                if (!_platforms.Contains(args)) _platforms.Add(args);
-            _platforms.Sort();
+            ArrayList selectedPlatforms = new ArrayList();
+            foreach (string platform in platforms.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+                if (!selectedPlatforms.Contains(platform)) selectedPlatforms.Add(platform);
+            selectedPlatforms.Sort();
 
             // Refresh from Settings
-            OSTypes _OSTypes = (OSTypes)DeserializeClass(Properties.Settings.Default.OSTypes, typeof(OSTypes));
+            OSTypes savedOSTypes = (OSTypes)DeserializeClass(Properties.Settings.Default.OSTypes, typeof(OSTypes));
 
-            string __OSTypes = "";
-            foreach (OSType OSType in _OSTypes.osTypes)
+            string savedTypes = "";
+            foreach (OSType osType in savedOSTypes.osTypes)
             { 
-                __OSTypes += OSType.Type + "|";
+                savedTypes += osType.Type + "|";
             }
 
             // Remove duplicates refreshed from Settings
-            ArrayList __platforms = new ArrayList();
-            foreach (string args in __OSTypes.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
-                if (!__platforms.Contains(args)) __platforms.Add(args);
-            __platforms.Sort();
+            ArrayList validPlatforms = new ArrayList();
+            foreach (string platform in savedTypes.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+                if (!validPlatforms.Contains(platform)) validPlatforms.Add(platform);
+            validPlatforms.Sort();
 
             // valid only if all selected found in the Settings
-            foreach(string _platform in _platforms)
+            foreach(string platform in selectedPlatforms)
             {
-                if (!__platforms.Contains(_platform.ToUpper()))
+                if (!validPlatforms.Contains(platform.ToUpper()))
                 {
-                    invalidPlatforms += _platform + ",";
+                    invalidPlatforms += platform + ",";
                 }
             }
 
