@@ -33,7 +33,7 @@ namespace ePO.Endpoint.Deployment.Kit
         internal string SelectedTypesToString()
         {
             string allTypes = "";
-            foreach (ePO.Endpoint.Deployment.Kit.OSType osType in osTypes)
+            foreach (OSType osType in osTypes)
             {
                 if (osType.Selected)
                 {
@@ -42,21 +42,21 @@ namespace ePO.Endpoint.Deployment.Kit
                 }
             }
 
-            string[] uniqueTypes = allTypes.Split(new char[]{'|'}, StringSplitOptions.RemoveEmptyEntries);
-            ArrayList builder = new ArrayList();
-            foreach (string value in uniqueTypes)
+            string[] types = allTypes.Split(new char[]{'|'}, StringSplitOptions.RemoveEmptyEntries);
+            ArrayList uniqueTypes = new ArrayList();
+            foreach (string value in types)
             {
-                if (!builder.Contains(value))
+                if (!uniqueTypes.Contains(value))
                 {
-                    builder.Add(value);
+                    uniqueTypes.Add(value);
                 }
             }
 
             // ArrayList.Sort uses the default comparer, which compares strings
             // culture-sensitively.
-            builder.Sort(); // Sort 
+            uniqueTypes.Sort();
             
-            return string.Join("|",(string[]) builder.ToArray(typeof(string)));
+            return string.Join("|",(string[]) uniqueTypes.ToArray(typeof(string)));
         }
 
 
@@ -98,7 +98,6 @@ namespace ePO.Endpoint.Deployment.Kit
         /// </summary>
         internal int FindIndex(string name)
         {
-            int index = -1;
             for (int cntr = 0; cntr < this.osTypes.Count; cntr++)
             {
                 if (this.osTypes[cntr].Name.Equals(name))
@@ -107,7 +106,7 @@ namespace ePO.Endpoint.Deployment.Kit
                 }
             }
 
-            return index;
+            return -1;
         }
     }
 

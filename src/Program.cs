@@ -261,8 +261,7 @@ namespace ePO.Endpoint.Deployment.Kit
                     results = Log(logFile, "Adding: " + destMCS);
                     archive.CreateEntryFromFile(@destMCS, Path.GetFileName(destMCS));
 
-                    var pkgCatalog = new PkgCatalog();
-                    pkgCatalog = (PkgCatalog)DeserializeClass(File.ReadAllText(destPkgCat + @".xml"), typeof(PkgCatalog));
+                    var pkgCatalog = (PkgCatalog)DeserializeClass(File.ReadAllText(destPkgCat + @".xml"), typeof(PkgCatalog));
 
                     foreach (PkgCatalog.ProductPackage.LangPackage.fileItem fi in pkgCatalog.productPackage.langPackage.fileList)
                     {
@@ -349,8 +348,6 @@ namespace ePO.Endpoint.Deployment.Kit
             try
             {
                 var xmlSerializer = new XmlSerializer(type);
-                var emptyNamepsaces = new XmlSerializerNamespaces();
-                emptyNamepsaces.Add("", "");
 
                 using (var reader = XmlReader.Create(new StringReader(xml)))
                 {
@@ -362,8 +359,7 @@ namespace ePO.Endpoint.Deployment.Kit
 
         internal static OSTypes DeserializeOSTypes(string osTypesXml)
         {
-            OSTypes osTypes = (OSTypes)DeserializeClass(osTypesXml, typeof(OSTypes));
-            return osTypes;
+            return (OSTypes)DeserializeClass(osTypesXml, typeof(OSTypes));
         }
 
         internal static string Encrypt(string plainStr, string KeyString)
@@ -1179,7 +1175,6 @@ namespace ePO.Endpoint.Deployment.Kit
             eedkSettings.InstallCommand = Properties.Settings.Default.InstallCommand;
             eedkSettings.UninstallCommand = Properties.Settings.Default.UninstallCommand;
             eedkSettings.RebootReturnCode = Properties.Settings.Default.RebootReturnCode;
-            OSTypes _OSTypes = (OSTypes)DeserializeClass(Properties.Settings.Default.OSTypes, typeof(OSTypes));
             eedkSettings.OSTypes = osTypes;
         }
 
@@ -1304,12 +1299,12 @@ namespace ePO.Endpoint.Deployment.Kit
         internal static string SerializeClass(object obj)
         {
             var xmlSerializer = new XmlSerializer(obj.GetType());
-            var emptyNamepsaces = new XmlSerializerNamespaces();
-            emptyNamepsaces.Add("", "");
+            var emptyNamespaces = new XmlSerializerNamespaces();
+            emptyNamespaces.Add("", "");
 
             using (var stringWriter = new StringWriter())
             {
-                xmlSerializer.Serialize(stringWriter, obj, emptyNamepsaces);
+                xmlSerializer.Serialize(stringWriter, obj, emptyNamespaces);
                 // The StringWriter declares utf-16; the resulting file is written as utf-8
                 return stringWriter.ToString().Replace("utf-16", "utf-8");
             }

@@ -187,18 +187,15 @@ namespace ePO.Endpoint.Deployment.Kit
 		}
 		internal void RemoveParameter(ePOFormat ePOformat)
 		{
-			string name = ":output";
-			Parameters.Remove(Parameters.Find(p => p.Name == name));
+			Parameters.Remove(Parameters.Find(p => p.Name == ":output"));
 		}
 		internal void RemoveParameter(ePOValidation ePOvalidation)
 		{
-			string name = ":validation";
-			Parameters.Remove(Parameters.Find(p => p.Name == name));
+			Parameters.Remove(Parameters.Find(p => p.Name == ":validation"));
 		}
 		internal void RemoveParameter(ePOLocale ePOlocale)
 		{
-			string name = ":locale";
-			Parameters.Remove(Parameters.Find(p => p.Name == name));
+			Parameters.Remove(Parameters.Find(p => p.Name == ":locale"));
 		}
 		internal void AppendParameter(string name, string value, bool required, string mediatype)
 		{
