@@ -259,7 +259,7 @@ namespace ePO.Endpoint.Deployment.Kit
                     archive.CreateEntryFromFile(destPkgCat + ".z", "PkgCatalog.z");
 
                     results = Log(logFile, "Adding: " + destMCS);
-                    archive.CreateEntryFromFile(@destMCS, Path.GetFileName(destMCS));
+                    archive.CreateEntryFromFile(destMCS, Path.GetFileName(destMCS));
 
                     var pkgCatalog = (PkgCatalog)DeserializeClass(File.ReadAllText(destPkgCat + @".xml"), typeof(PkgCatalog));
 
