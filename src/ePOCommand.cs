@@ -187,15 +187,15 @@ namespace ePO.Endpoint.Deployment.Kit
 		}
 		internal void RemoveParameter(ePOFormat ePOformat)
 		{
-			Parameters.Remove(Parameters.Find(p => p.Name == ":output"));
+			RemoveParameter(":output");
 		}
 		internal void RemoveParameter(ePOValidation ePOvalidation)
 		{
-			Parameters.Remove(Parameters.Find(p => p.Name == ":validation"));
+			RemoveParameter(":validation");
 		}
 		internal void RemoveParameter(ePOLocale ePOlocale)
 		{
-			Parameters.Remove(Parameters.Find(p => p.Name == ":locale"));
+			RemoveParameter(":locale");
 		}
 		internal void AppendParameter(string name, string value, bool required, string mediatype)
 		{
